@@ -228,8 +228,9 @@ namespace UserInfo
 			Graphics graphic = this.picFinger1.CreateGraphics();
 			Bitmap bitmap = new Bitmap(this.picFinger1.Width, this.picFinger1.Height);
 			graphic = Graphics.FromImage(bitmap);
-			int num = graphic.GetHdc().ToInt32();
+			IntPtr num = graphic.GetHdc();
 			this.AxZKFPEngX1.PrintImageAt(num, 0, 0, bitmap.Width, bitmap.Height);
+			graphic.ReleaseHdc(num);
 			this.picFinger1.Refresh();
 			this.picFinger1.Image = bitmap;
 			switch (Sensor.FingerNo)

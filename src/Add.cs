@@ -61,7 +61,7 @@ namespace UserInfo
         /// <summary>
         /// This is the backing store for rboUserAdmin.
         /// </summary>
-        private static string x;
+        private string x;
 
         protected override void Dispose( bool disposing )
         {
@@ -614,10 +614,10 @@ namespace UserInfo
         }
         #endregion
         /// <summary>
-        /// This is static, so it is shared by every Add form and keeps its value after a form
-        /// closes. It is written by rboUser_CheckedChanged and read by btnAdd_Click.
+        /// Each Add form keeps its own choice, so a new form starts at null ("User"). It is written
+        /// by rboUser_CheckedChanged and read by btnAdd_Click.
         /// </summary>
-        public static string rboUserAdmin
+        public string rboUserAdmin
         {
             get
             {
@@ -724,8 +724,8 @@ namespace UserInfo
                 if (DeviceNo == 1)
                 {
                     // A finger is inserted only when this existence check returns 0. When it
-                    // returns anything else, the slot is passed over, no message is shown, and the
-                    // loop moves on to the next slot.
+                    // returns anything else, the slot is passed over with a message that names its
+                    // finger index, and the loop moves on to the next slot.
                     if (NewUser.IsFingerImageExistsBW(Image_Finger0) == 0)
                     {
                         NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 0, Image_Finger0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
@@ -734,6 +734,10 @@ namespace UserInfo
                         // not that every finger was.
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 0");
                     }
                 }
                 else if (DeviceNo == 2)
@@ -744,6 +748,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 0");
+                    }
                 }
                 else if (DeviceNo == 3)
                 {
@@ -752,6 +760,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 0, Image_Finger0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 0");
                     }
                 }
                 else
@@ -770,6 +782,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 1");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -779,6 +795,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 1");
+                    }
                 }
                 else if (DeviceNo == 3)
                 {
@@ -787,6 +807,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 1, Image_Finger1, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 1");
                     }
                 }
                 else
@@ -805,6 +829,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 2");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -814,6 +842,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 2");
+                    }
                 }
                 else if (DeviceNo == 3)
                 {
@@ -822,6 +854,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 2, Image_Finger2, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 2");
                     }
                 }
                 else
@@ -840,6 +876,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 3");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -849,6 +889,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 3");
+                    }
                 }
                 else if (DeviceNo == 3)
                 {
@@ -857,6 +901,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 3, Image_Finger3, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 3");
                     }
                 }
                 else
@@ -875,6 +923,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 4");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -883,6 +935,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 4, Image_Finger4, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 4");
                     }
                 }
                 else if (DeviceNo == 3)
@@ -893,6 +949,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 4");
                     }
                 }
                 else
@@ -911,6 +971,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 5");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -919,6 +983,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 5, Image_Finger5, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 5");
                     }
                 }
                 else if (DeviceNo == 3)
@@ -929,6 +997,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 5");
                     }
                 }
                 else
@@ -947,6 +1019,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 6");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -955,6 +1031,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 6, Image_Finger6, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 6");
                     }
                 }
                 else if (DeviceNo == 3)
@@ -965,6 +1045,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 6");
                     }
                 }
                 else
@@ -983,6 +1067,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 7");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -991,6 +1079,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 7, Image_Finger7, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 7");
                     }
                 }
                 else if (DeviceNo == 3)
@@ -1001,6 +1093,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 7");
                     }
                 }
                 else
@@ -1019,6 +1115,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 8");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -1027,6 +1127,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 8, Image_Finger8, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 8");
                     }
                 }
                 else if (DeviceNo == 3)
@@ -1037,6 +1141,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 8");
                     }
                 }
                 else
@@ -1055,6 +1163,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 9");
+                    }
                 }
                 else if (DeviceNo == 2)
                 {
@@ -1063,6 +1175,10 @@ namespace UserInfo
                         NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 9, Image_Finger9, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 9");
                     }
                 }
                 else if (DeviceNo == 3)
@@ -1073,6 +1189,10 @@ namespace UserInfo
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
+                    }
+                    else
+                    {
+                        MessageBox.Show(" Duplicate Finger at Finger Index 9");
                     }
                 }
                 else
@@ -1138,6 +1258,7 @@ namespace UserInfo
             // image that Sensor stored during the dialog; if no scan was made, they see the
             // previous or a null image.
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin1.Refresh();
             this.picFin1.Image = Sensor.Image_Form1;
@@ -1148,6 +1269,7 @@ namespace UserInfo
             int Index = 1;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin2.Refresh();
             this.picFin2.Image = Sensor.Image_Form2;
@@ -1158,6 +1280,7 @@ namespace UserInfo
             int Index = 2;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin3.Refresh();
             this.picFin3.Image = Sensor.Image_Form3;
@@ -1168,6 +1291,7 @@ namespace UserInfo
             int Index = 3;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin4.Refresh();
             this.picFin4.Image = Sensor.Image_Form4;
@@ -1178,6 +1302,7 @@ namespace UserInfo
             int Index = 4;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin5.Refresh();
             this.picFin5.Image = Sensor.Image_Form5;
@@ -1188,6 +1313,7 @@ namespace UserInfo
             int Index = 5;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin6.Refresh();
             this.picFin6.Image = Sensor.Image_Form6;
@@ -1198,6 +1324,7 @@ namespace UserInfo
             int Index = 6;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin7.Refresh();
             this.picFin7.Image = Sensor.Image_Form7;
@@ -1208,6 +1335,7 @@ namespace UserInfo
             int Index = 7;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin8.Refresh();
             this.picFin8.Image = Sensor.Image_Form8;
@@ -1218,6 +1346,7 @@ namespace UserInfo
             int Index = 8;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin9.Refresh();
             this.picFin9.Image = Sensor.Image_Form9;
@@ -1228,6 +1357,7 @@ namespace UserInfo
             int Index = 9;
             Sensor Scan = new Sensor(Index);
             Scan.ShowDialog();
+            Scan.Dispose();
 
             this.picFin10.Refresh();
             this.picFin10.Image = Sensor.Image_Form10;
@@ -1249,7 +1379,7 @@ namespace UserInfo
                     RadioButton rb = control as RadioButton;
                     if (rb.Checked)
                     {
-                        Add.rboUserAdmin = rb.Text;
+                        this.rboUserAdmin = rb.Text;
                     }
                 }
             }
@@ -1261,6 +1391,7 @@ namespace UserInfo
             this.Hide();
             UserInfoMainBW Scan = new UserInfoMainBW();
             Scan.ShowDialog();
+            Scan.Dispose();
             this.Close();
         }
 
@@ -1269,6 +1400,7 @@ namespace UserInfo
             this.Hide();
             UserInfoMainTFT Scan = new UserInfoMainTFT();
             Scan.ShowDialog();
+            Scan.Dispose();
             this.Close();
         }
 
@@ -1277,15 +1409,18 @@ namespace UserInfo
             this.Hide();
             UserInfoMainIFACE Scan = new UserInfoMainIFACE();
             Scan.ShowDialog();
+            Scan.Dispose();
             this.Close();
         }
 
         private void txtUserId_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyValue 48 to 57 are the key codes for the top-row digit keys 0 to 9. Any other key
+            // KeyValue 48 to 57 are the key codes for the top-row digit keys 0 to 9; the keypad
+            // digits, Backspace, Delete and the End, Home and arrow keys pass too. Any other key
             // clears the entire id field, rather than just the last character, and shows a
             // message.
-            if (e.KeyValue < 48 || e.KeyValue > 57)
+            if ((e.KeyValue < 48 || e.KeyValue > 57) && (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
+                && e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete && (e.KeyCode < Keys.End || e.KeyCode > Keys.Down))
             {
                 MessageBox.Show("Please Enter Numbers Only", "Invalid Number");
                 txtUserId.Text = "";

@@ -226,6 +226,7 @@ namespace UserInfo
 		private void AxZKFPEngX1_OnImageReceived(object sender, AxZKFPEngXControl.IZKFPEngXEvents_OnImageReceivedEvent e)
 		{
 			Graphics graphic = this.picFinger1.CreateGraphics();
+			graphic.Dispose();
 			Bitmap bitmap = new Bitmap(this.picFinger1.Width, this.picFinger1.Height);
 			graphic = Graphics.FromImage(bitmap);
 			IntPtr num = graphic.GetHdc();
@@ -358,7 +359,7 @@ namespace UserInfo
                     return;
 				}
 				else {
-                    if (this.Radio9.Checked)
+                    if (fingerVersion == 9)
                     {
                         this.AxZKFPEngX1.FPEngineVersion = "9";
                     }

@@ -32,7 +32,10 @@ namespace UserInfo.Tests
             {
                 TextBox userId = Ui.Get<TextBox>(form, "txtUserId");
                 userId.Text = "12";
-                Ui.Call(form, "txtUserId_KeyDown", new KeyEventArgs(Keys.D3));
+                foreach (Keys key in new[] { Keys.D3, Keys.NumPad4, Keys.Back, Keys.Left })
+                {
+                    Ui.Call(form, "txtUserId_KeyDown", new KeyEventArgs(key));
+                }
                 Assert.Equal("12", userId.Text);
                 Ui.Call(form, "txtUserId_KeyDown", new KeyEventArgs(Keys.A));
                 Assert.Equal("", userId.Text);
@@ -70,12 +73,32 @@ namespace UserInfo.Tests
             string firstUser = Ui.NewUserId(), secondUser = Ui.NewUserId();
             Sensor.Image_Finger2 = Ui.NewTemplate();
             using (Add form = new UserInfoMainBW())
+            using (Script script = new Script().Answer(DialogResult.OK))
             {
                 Ui.Submit(form, firstUser);
                 Ui.Submit(form, secondUser);
+                Assert.Equal(new[] { " Duplicate Finger at Finger Index 2" }, script.Messages);
             }
             Assert.Single(Ui.Rows("UserInfo_BW", firstUser));
             Assert.Empty(Ui.Rows("UserInfo_BW", secondUser));
+        }
+
+        [Fact]
+        public void ANewFormSavesTheUserTypeItShows()
+        {
+            string userId = Ui.NewUserId();
+            Sensor.Image_Finger0 = Ui.NewTemplate();
+            using (Add first = new UserInfoMainBW())
+            {
+                Ui.Get<RadioButton>(first, "rboAdmin").Checked = true;
+            }
+            using (Add second = new UserInfoMainBW())
+            {
+                Ui.Get<TextBox>(second, "txtUserId").Text = userId;
+                Ui.Get<TextBox>(second, "txtName").Text = "Ann";
+                Ui.Call(second, "btnAdd_Click");
+            }
+            Assert.StartsWith("0 Ann 0 ", Ui.Rows("UserInfo_BW", userId).Single());
         }
 
         [Fact]

@@ -703,32 +703,32 @@ namespace UserInfo
             // The finger templates are read from static fields on Sensor, not from the picture
             // boxes. Whatever the Sensor dialogs last stored in these fields is what gets saved,
             // even if the picture box on this form shows something else.
-            string Image_Finger0 = Sensor.Image_Finger0;
-            string Image_Finger1 = Sensor.Image_Finger1;
-            string Image_Finger2 = Sensor.Image_Finger2;
-            string Image_Finger3 = Sensor.Image_Finger3;
-            string Image_Finger4 = Sensor.Image_Finger4;
-            string Image_Finger5 = Sensor.Image_Finger5;
-            string Image_Finger6 = Sensor.Image_Finger6;
-            string Image_Finger7 = Sensor.Image_Finger7;
-            string Image_Finger8 = Sensor.Image_Finger8;
-            string Image_Finger9 = Sensor.Image_Finger9;
+            string fingerTemplate0 = Sensor.FingerTemplate0;
+            string fingerTemplate1 = Sensor.FingerTemplate1;
+            string fingerTemplate2 = Sensor.FingerTemplate2;
+            string fingerTemplate3 = Sensor.FingerTemplate3;
+            string fingerTemplate4 = Sensor.FingerTemplate4;
+            string fingerTemplate5 = Sensor.FingerTemplate5;
+            string fingerTemplate6 = Sensor.FingerTemplate6;
+            string fingerTemplate7 = Sensor.FingerTemplate7;
+            string fingerTemplate8 = Sensor.FingerTemplate8;
+            string fingerTemplate9 = Sensor.FingerTemplate9;
             // The version is read once here and passed unchanged to every insert in this click.
             int Finger_Version = Sensor.Finger_Version;
             // Slots are processed in order 0 to 9, and a null or empty slot is skipped. Each
             // non-empty slot is saved as its own insert carrying the full user details (id, name,
             // password, privilege, enabled, flag, version) plus its finger index. For example,
             // scanning fingers 0 and 3 produces two inserts with indexes 0 and 3.
-            if (Image_Finger0 != null && Image_Finger0 != "")
+            if (fingerTemplate0 != null && fingerTemplate0 != "")
             {
                 if (DeviceNo == 1)
                 {
                     // A finger is inserted only when this existence check returns 0. When it
                     // returns anything else, the slot is passed over with a message that names its
                     // finger index, and the loop moves on to the next slot.
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger0) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate0) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 0, Image_Finger0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 0, fingerTemplate0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         // The label is overwritten after every successful insert. Once it is
                         // green, it shows that at least one finger was saved during this click,
                         // not that every finger was.
@@ -742,9 +742,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger0) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate0) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 0, Image_Finger0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 0, fingerTemplate0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -755,9 +755,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger0) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate0) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 0, Image_Finger0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 0, fingerTemplate0, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -772,13 +772,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger1 != null && Image_Finger1 != "")
+            if (fingerTemplate1 != null && fingerTemplate1 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger1) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate1) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 1, Image_Finger1, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 1, fingerTemplate1, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -789,9 +789,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger1) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate1) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 1, Image_Finger1, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 1, fingerTemplate1, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -802,9 +802,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger1) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate1) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 1, Image_Finger1, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 1, fingerTemplate1, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -819,13 +819,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger2 != null && Image_Finger2 != "")
+            if (fingerTemplate2 != null && fingerTemplate2 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger2) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate2) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 2, Image_Finger2, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 2, fingerTemplate2, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -836,9 +836,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger2) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate2) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 2, Image_Finger2, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 2, fingerTemplate2, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -849,9 +849,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger2) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate2) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 2, Image_Finger2, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 2, fingerTemplate2, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -866,13 +866,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger3 != null && Image_Finger3 != "")
+            if (fingerTemplate3 != null && fingerTemplate3 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger3) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate3) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 3, Image_Finger3, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 3, fingerTemplate3, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -883,9 +883,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger3) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate3) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 3, Image_Finger3, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 3, fingerTemplate3, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -896,9 +896,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger3) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate3) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 3, Image_Finger3, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 3, fingerTemplate3, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -913,13 +913,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger4 != null && Image_Finger4 != "")
+            if (fingerTemplate4 != null && fingerTemplate4 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger4) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate4) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 4, Image_Finger4, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 4, fingerTemplate4, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -930,9 +930,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger4) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate4) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 4, Image_Finger4, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 4, fingerTemplate4, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -943,9 +943,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger4) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate4) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 4, Image_Finger4, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 4, fingerTemplate4, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
@@ -961,13 +961,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger5 != null && Image_Finger5 != "")
+            if (fingerTemplate5 != null && fingerTemplate5 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger5) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate5) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 5, Image_Finger5, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 5, fingerTemplate5, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -978,9 +978,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger5) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate5) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 5, Image_Finger5, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 5, fingerTemplate5, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -991,9 +991,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger5) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate5) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 5, Image_Finger5, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 5, fingerTemplate5, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
@@ -1009,13 +1009,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger6 != null && Image_Finger6 != "")
+            if (fingerTemplate6 != null && fingerTemplate6 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger6) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate6) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 6, Image_Finger6, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 6, fingerTemplate6, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1026,9 +1026,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger6) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate6) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 6, Image_Finger6, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 6, fingerTemplate6, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1039,9 +1039,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger6) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate6) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 6, Image_Finger6, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 6, fingerTemplate6, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
@@ -1057,13 +1057,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger7 != null && Image_Finger7 != "")
+            if (fingerTemplate7 != null && fingerTemplate7 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger7) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate7) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 7, Image_Finger7, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 7, fingerTemplate7, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1074,9 +1074,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger7) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate7) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 7, Image_Finger7, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 7, fingerTemplate7, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1087,9 +1087,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger7) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate7) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 7, Image_Finger7, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 7, fingerTemplate7, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
@@ -1105,13 +1105,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger8 != null && Image_Finger8 != "")
+            if (fingerTemplate8 != null && fingerTemplate8 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger8) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate8) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 8, Image_Finger8, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 8, fingerTemplate8, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1122,9 +1122,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger8) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate8) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 8, Image_Finger8, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 8, fingerTemplate8, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1135,9 +1135,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger8) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate8) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 8, Image_Finger8, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 8, fingerTemplate8, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
@@ -1153,13 +1153,13 @@ namespace UserInfo
                     return;
                 }
             }
-            if (Image_Finger9 != null && Image_Finger9 != "")
+            if (fingerTemplate9 != null && fingerTemplate9 != "")
             {
                 if (DeviceNo == 1)
                 {
-                    if (NewUser.IsFingerImageExistsBW(Image_Finger9) == 0)
+                    if (NewUser.IsFingerImageExistsBW(fingerTemplate9) == 0)
                     {
-                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 9, Image_Finger9, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsBK(dwEnrollNumber1, Name, 9, fingerTemplate9, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1170,9 +1170,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 2)
                 {
-                    if (NewUser.IsFingerImageExistsTFT(Image_Finger9) == 0)
+                    if (NewUser.IsFingerImageExistsTFT(fingerTemplate9) == 0)
                     {
-                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 9, Image_Finger9, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsTFT(dwEnrollNumber1, Name, 9, fingerTemplate9, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
                     }
@@ -1183,9 +1183,9 @@ namespace UserInfo
                 }
                 else if (DeviceNo == 3)
                 {
-                    if (NewUser.IsFingerImageExistsIFACE(Image_Finger9) == 0)
+                    if (NewUser.IsFingerImageExistsIFACE(fingerTemplate9) == 0)
                     {
-                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 9, Image_Finger9, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
+                        NewUser.Insert_User_DetailsIFACE_FingerTm(dwEnrollNumber1, Name, 9, fingerTemplate9, iPrivilege1, Pass, bEnabled1, iFlag1, Finger_Version);
                         this.lblMess.ForeColor = System.Drawing.Color.Green;
                         this.lblMess.Text = " Inserted Successfully";
 
@@ -1247,7 +1247,7 @@ namespace UserInfo
         }
         /// <summary>
         /// Each picture box maps to a zero-based finger index: picFin1 is index 0 ("Finger 0"), and
-        /// so on up to picFin10, which is index 9. The same index picks which Sensor.Image_FingerN
+        /// so on up to picFin10, which is index 9. The same index picks which Sensor.FingerTemplateN
         /// slot btnAdd_Click later reads.
         /// </summary>
         private void picFin1_Click(object sender, EventArgs e)
@@ -1261,7 +1261,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin1.Refresh();
-            this.picFin1.Image = Sensor.Image_Form1;
+            this.picFin1.Image = Sensor.FingerImage1;
         }
 
         private void picFin2_Click(object sender, EventArgs e)
@@ -1272,7 +1272,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin2.Refresh();
-            this.picFin2.Image = Sensor.Image_Form2;
+            this.picFin2.Image = Sensor.FingerImage2;
         }
 
         private void picFin3_Click(object sender, EventArgs e)
@@ -1283,7 +1283,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin3.Refresh();
-            this.picFin3.Image = Sensor.Image_Form3;
+            this.picFin3.Image = Sensor.FingerImage3;
         }
 
         private void picFin4_Click(object sender, EventArgs e)
@@ -1294,7 +1294,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin4.Refresh();
-            this.picFin4.Image = Sensor.Image_Form4;
+            this.picFin4.Image = Sensor.FingerImage4;
         }
 
         private void picFin5_Click(object sender, EventArgs e)
@@ -1305,7 +1305,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin5.Refresh();
-            this.picFin5.Image = Sensor.Image_Form5;
+            this.picFin5.Image = Sensor.FingerImage5;
         }
 
         private void picFin6_Click(object sender, EventArgs e)
@@ -1316,7 +1316,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin6.Refresh();
-            this.picFin6.Image = Sensor.Image_Form6;
+            this.picFin6.Image = Sensor.FingerImage6;
         }
 
         private void picFin7_Click(object sender, EventArgs e)
@@ -1327,7 +1327,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin7.Refresh();
-            this.picFin7.Image = Sensor.Image_Form7;
+            this.picFin7.Image = Sensor.FingerImage7;
         }
 
         private void picFin8_Click(object sender, EventArgs e)
@@ -1338,7 +1338,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin8.Refresh();
-            this.picFin8.Image = Sensor.Image_Form8;
+            this.picFin8.Image = Sensor.FingerImage8;
         }
 
         private void picFin9_Click(object sender, EventArgs e)
@@ -1349,7 +1349,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin9.Refresh();
-            this.picFin9.Image = Sensor.Image_Form9;
+            this.picFin9.Image = Sensor.FingerImage9;
         }
 
         private void picFin10_Click(object sender, EventArgs e)
@@ -1360,7 +1360,7 @@ namespace UserInfo
             Scan.Dispose();
 
             this.picFin10.Refresh();
-            this.picFin10.Image = Sensor.Image_Form10;
+            this.picFin10.Image = Sensor.FingerImage10;
         }
 
         /// <summary>

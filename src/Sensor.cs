@@ -94,52 +94,52 @@ namespace UserInfo
 				{
 					case 0:
 					{
-						Sensor.Image_Finger0 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate0 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 1:
 					{
-						Sensor.Image_Finger1 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate1 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 2:
 					{
-						Sensor.Image_Finger2 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate2 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 3:
 					{
-						Sensor.Image_Finger3 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate3 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 4:
 					{
-						Sensor.Image_Finger4 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate4 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 5:
 					{
-						Sensor.Image_Finger5 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate5 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 6:
 					{
-						Sensor.Image_Finger6 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate6 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 7:
 					{
-						Sensor.Image_Finger7 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate7 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 8:
 					{
-						Sensor.Image_Finger8 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate8 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 					case 9:
 					{
-						Sensor.Image_Finger9 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
+						Sensor.FingerTemplate9 = this.AxZKFPEngX1.GetTemplateAsStringEx("9");
 						break;
 					}
 				}
@@ -156,52 +156,52 @@ namespace UserInfo
 				{
 					case 0:
 					{
-						Sensor.Image_Finger0 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate0 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 1:
 					{
-						Sensor.Image_Finger1 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate1 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 2:
 					{
-						Sensor.Image_Finger2 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate2 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 3:
 					{
-						Sensor.Image_Finger3 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate3 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 4:
 					{
-						Sensor.Image_Finger4 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate4 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 5:
 					{
-						Sensor.Image_Finger5 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate5 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 6:
 					{
-						Sensor.Image_Finger6 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate6 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 7:
 					{
-						Sensor.Image_Finger7 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate7 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 8:
 					{
-						Sensor.Image_Finger8 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate8 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 					case 9:
 					{
-						Sensor.Image_Finger9 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
+						Sensor.FingerTemplate9 = this.AxZKFPEngX1.GetTemplateAsStringEx("10");
 						break;
 					}
 				}
@@ -238,52 +238,52 @@ namespace UserInfo
 			{
 				case 0:
 				{
-					Sensor.Image_Form1 = bitmap;
+					Sensor.FingerImage1 = bitmap;
 					break;
 				}
 				case 1:
 				{
-					Sensor.Image_Form2 = bitmap;
+					Sensor.FingerImage2 = bitmap;
 					break;
 				}
 				case 2:
 				{
-					Sensor.Image_Form3 = bitmap;
+					Sensor.FingerImage3 = bitmap;
 					break;
 				}
 				case 3:
 				{
-					Sensor.Image_Form4 = bitmap;
+					Sensor.FingerImage4 = bitmap;
 					break;
 				}
 				case 4:
 				{
-					Sensor.Image_Form5 = bitmap;
+					Sensor.FingerImage5 = bitmap;
 					break;
 				}
 				case 5:
 				{
-					Sensor.Image_Form6 = bitmap;
+					Sensor.FingerImage6 = bitmap;
 					break;
 				}
 				case 6:
 				{
-					Sensor.Image_Form7 = bitmap;
+					Sensor.FingerImage7 = bitmap;
 					break;
 				}
 				case 7:
 				{
-					Sensor.Image_Form8 = bitmap;
+					Sensor.FingerImage8 = bitmap;
 					break;
 				}
 				case 8:
 				{
-					Sensor.Image_Form9 = bitmap;
+					Sensor.FingerImage9 = bitmap;
 					break;
 				}
 				case 9:
 				{
-					Sensor.Image_Form10 = bitmap;
+					Sensor.FingerImage10 = bitmap;
 					break;
 				}
 			}
@@ -391,8 +391,7 @@ namespace UserInfo
 			{
 				if (Sensor.FingerNo == 0)
 				{
-					object image_Finger0 = Sensor.Image_Finger0;
-					if (image_Finger0 == null)
+					if (Sensor.FingerTemplate0 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -400,8 +399,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 1)
 				{
-					object image_Finger1 = Sensor.Image_Finger1;
-					if (image_Finger1 == null)
+					if (Sensor.FingerTemplate1 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -409,8 +407,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 2)
 				{
-					object image_Finger2 = Sensor.Image_Finger2;
-					if (image_Finger2 == null)
+					if (Sensor.FingerTemplate2 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -418,8 +415,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 3)
 				{
-					object image_Finger3 = Sensor.Image_Finger3;
-					if (image_Finger3 == null)
+					if (Sensor.FingerTemplate3 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -427,8 +423,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 4)
 				{
-					object image_Finger4 = Sensor.Image_Finger4;
-					if (image_Finger4 == null)
+					if (Sensor.FingerTemplate4 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -436,8 +431,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 5)
 				{
-					object image_Finger5 = Sensor.Image_Finger5;
-					if (image_Finger5 == null)
+					if (Sensor.FingerTemplate5 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -445,8 +439,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 6)
 				{
-					object image_Finger6 = Sensor.Image_Finger6;
-					if (image_Finger6 == null)
+					if (Sensor.FingerTemplate6 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -454,8 +447,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 7)
 				{
-					object image_Finger7 = Sensor.Image_Finger7;
-					if (image_Finger7 == null)
+					if (Sensor.FingerTemplate7 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -463,8 +455,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 8)
 				{
-					object image_Finger8 = Sensor.Image_Finger8;
-					if (image_Finger8 == null)
+					if (Sensor.FingerTemplate8 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -472,8 +463,7 @@ namespace UserInfo
 				}
 				else if (Sensor.FingerNo == 9)
 				{
-					object image_Finger9 = Sensor.Image_Finger9;
-					if (image_Finger9 == null)
+					if (Sensor.FingerTemplate9 == null)
 					{
 						MessageBox.Show(string.Concat("Image for Finger", Sensor.FingerNo, "  is not good"), "ERROR");
 						return;
@@ -692,7 +682,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger0
+		public static string FingerTemplate0
 		{
 			get
 			{
@@ -704,7 +694,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger1
+		public static string FingerTemplate1
 		{
 			get
 			{
@@ -716,7 +706,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger2
+		public static string FingerTemplate2
 		{
 			get
 			{
@@ -728,7 +718,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger3
+		public static string FingerTemplate3
 		{
 			get
 			{
@@ -740,7 +730,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger4
+		public static string FingerTemplate4
 		{
 			get
 			{
@@ -752,7 +742,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger5
+		public static string FingerTemplate5
 		{
 			get
 			{
@@ -764,7 +754,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger6
+		public static string FingerTemplate6
 		{
 			get
 			{
@@ -776,7 +766,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger7
+		public static string FingerTemplate7
 		{
 			get
 			{
@@ -788,7 +778,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger8
+		public static string FingerTemplate8
 		{
 			get
 			{
@@ -800,7 +790,7 @@ namespace UserInfo
 			}
 		}
 
-		public static string Image_Finger9
+		public static string FingerTemplate9
 		{
 			get
 			{
@@ -812,7 +802,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form1
+		public static Image FingerImage1
 		{
 			get
 			{
@@ -824,7 +814,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form10
+		public static Image FingerImage10
 		{
 			get
 			{
@@ -836,7 +826,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form2
+		public static Image FingerImage2
 		{
 			get
 			{
@@ -848,7 +838,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form3
+		public static Image FingerImage3
 		{
 			get
 			{
@@ -860,7 +850,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form4
+		public static Image FingerImage4
 		{
 			get
 			{
@@ -872,7 +862,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form5
+		public static Image FingerImage5
 		{
 			get
 			{
@@ -884,7 +874,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form6
+		public static Image FingerImage6
 		{
 			get
 			{
@@ -896,7 +886,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form7
+		public static Image FingerImage7
 		{
 			get
 			{
@@ -908,7 +898,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form8
+		public static Image FingerImage8
 		{
 			get
 			{
@@ -920,7 +910,7 @@ namespace UserInfo
 			}
 		}
 
-		public static Image Image_Form9
+		public static Image FingerImage9
 		{
 			get
 			{

@@ -48,8 +48,8 @@ namespace UserInfo.Tests
         {
             string userId = Ui.NewUserId();
             string first = Ui.NewTemplate(), second = Ui.NewTemplate();
-            Sensor.Image_Finger0 = first;
-            Sensor.Image_Finger3 = second;
+            Sensor.FingerTemplate0 = first;
+            Sensor.FingerTemplate3 = second;
             Sensor.Finger_Version = 10;
             using (Add form = new UserInfoMainBW())
             {
@@ -71,7 +71,7 @@ namespace UserInfo.Tests
         public void SubmitSkipsATemplateAlreadyStored()
         {
             string firstUser = Ui.NewUserId(), secondUser = Ui.NewUserId();
-            Sensor.Image_Finger2 = Ui.NewTemplate();
+            Sensor.FingerTemplate2 = Ui.NewTemplate();
             using (Add form = new UserInfoMainBW())
             using (Script script = new Script().Answer(DialogResult.OK))
             {
@@ -87,7 +87,7 @@ namespace UserInfo.Tests
         public void ANewFormSavesTheUserTypeItShows()
         {
             string userId = Ui.NewUserId();
-            Sensor.Image_Finger0 = Ui.NewTemplate();
+            Sensor.FingerTemplate0 = Ui.NewTemplate();
             using (Add first = new UserInfoMainBW())
             {
                 Ui.Get<RadioButton>(first, "rboAdmin").Checked = true;
@@ -105,7 +105,7 @@ namespace UserInfo.Tests
         public void SubmitWithoutUserIdSavesNothing()
         {
             string template = Ui.NewTemplate();
-            Sensor.Image_Finger0 = template;
+            Sensor.FingerTemplate0 = template;
             using (Add form = new UserInfoMainBW())
             using (Script script = new Script().Answer(DialogResult.OK))
             {
@@ -123,7 +123,7 @@ namespace UserInfo.Tests
             foreach (var link in links)
             {
                 string userId = Ui.NewUserId();
-                Sensor.Image_Finger1 = Ui.NewTemplate();
+                Sensor.FingerTemplate1 = Ui.NewTemplate();
                 Form opened = null;
                 Add start = new UserInfoMainBW();
                 start.Show();

@@ -25,7 +25,7 @@ namespace UserInfo.Tests
             using (Add form = new UserInfoMainBW())
             using (new Script()
                 .On<Sensor>(sensor => { Ui.Call(sensor, "btnInit_Click"); Ui.PlaceFinger(); })
-                .Until(() => Sensor.Image_Finger0 != null)
+                .Until(() => Sensor.FingerTemplate0 != null)
                 .On<Sensor>(sensor => { shownInDialog = Ui.Get<PictureBox>(sensor, "picFinger1").Image; Ui.Call(sensor, "btnSave_Click"); }))
             {
                 Ui.Call(form, "picFin1_Click");
@@ -33,7 +33,7 @@ namespace UserInfo.Tests
                 Assert.Same(shownInDialog, box);
                 Assert.Equal(255, box.GetPixel(box.Width / 2, box.Height / 2).A);
                 Assert.Equal(10, Sensor.Finger_Version);
-                Assert.Null(Sensor.Image_Finger1);
+                Assert.Null(Sensor.FingerTemplate1);
             }
         }
 
@@ -88,7 +88,7 @@ namespace UserInfo.Tests
                 new Sensor(0).ShowDialog();
             }
             Assert.Equal(new[] { "Image for Finger0  is not good" }, script.Messages);
-            Assert.Null(Sensor.Image_Finger0);
+            Assert.Null(Sensor.FingerTemplate0);
         }
 
         [Fact]
@@ -101,7 +101,7 @@ namespace UserInfo.Tests
                 .Answer(DialogResult.Yes)
                 .On<FingerVersion>(choice => { Ui.Get<RadioButton>(choice, "rboVersion9").Checked = true; Ui.Call(choice, "btnOk_Click"); })
                 .On<Sensor>(sensor => { Ui.Call(sensor, "btnInit_Click"); status = Status(sensor); Ui.PlaceFinger(); })
-                .Until(() => Sensor.Image_Finger0 != null)
+                .Until(() => Sensor.FingerTemplate0 != null)
                 .On<Sensor>(sensor => sensor.Close());
             using (script)
             {

@@ -59,9 +59,9 @@ namespace UserInfo
         private System.Windows.Forms.LinkLabel lblTFT;
         private System.Windows.Forms.LinkLabel lblIFACE;
         /// <summary>
-        /// This is the backing store for rboUserAdmin.
+        /// This is the backing store for UserType.
         /// </summary>
-        private string x;
+        private string userType;
 
         protected override void Dispose( bool disposing )
         {
@@ -617,15 +617,15 @@ namespace UserInfo
         /// Each Add form keeps its own choice, so a new form starts at null ("User"). It is written
         /// by rboUser_CheckedChanged and read by btnAdd_Click.
         /// </summary>
-        public string rboUserAdmin
+        public string UserType
         {
             get
             {
-                return x;
+                return userType;
             }
             set
             {
-                x = value;
+                userType = value;
             }
         }
 
@@ -638,13 +638,13 @@ namespace UserInfo
         /// The argument is stored as the shared DeviceNo, which decides which device tables
         /// btnAdd_Click writes to.
         /// </summary>
-        public Add(int DeviceName)
+        public Add(int deviceNo)
         {
             InitializeComponent();
             // This overwrites the shared DeviceNo for every Add form. The parameterless
             // constructor does not touch it, so a form built that way keeps whatever value the
             // last Add(int) call set, or 0 if there was none.
-            DeviceNo = DeviceName;
+            DeviceNo = deviceNo;
         }
         public Add()
         {
@@ -675,16 +675,16 @@ namespace UserInfo
             string Name = string.IsNullOrEmpty(txtName.Text.Trim()) ? " " : txtName.Text.Trim();
             string Pass = string.IsNullOrEmpty(txtPass.Text.Trim()) ? "" : txtPass.Text.Trim();
             int iPrivilege1 = 0;
-            // Before the operator first changes the radio buttons, rboUserAdmin is still null.
+            // Before the operator first changes the radio buttons, UserType is still null.
             // That is because rboUser.Checked is set in InitializeComponent before the
             // CheckedChanged handler is attached, so null has to mean "User" here. Resulting
             // values: "User" or null gives privilege 0, "Admin" gives 3, and any other text leaves
             // the 0 set above.
-            if (rboUserAdmin == "User" || rboUserAdmin == null )
+            if (UserType == "User" || UserType == null )
             {
                 iPrivilege1 = 0;
             }
-            else if (rboUserAdmin == "Admin")
+            else if (UserType == "Admin")
             {
                 iPrivilege1 = 3;
             }
@@ -1366,7 +1366,7 @@ namespace UserInfo
         /// <summary>
         /// Both radio buttons share this handler, and it runs once for the button being cleared and
         /// once for the button being set. Each run scans the whole group and copies the Text of
-        /// whichever button is checked, so after both runs rboUserAdmin holds the new choice. The
+        /// whichever button is checked, so after both runs UserType holds the new choice. The
         /// Text values "User" and "Admin" are what btnAdd_Click compares against, so changing a
         /// button's Text changes the privilege that gets saved.
         /// </summary>
@@ -1379,7 +1379,7 @@ namespace UserInfo
                     RadioButton rb = control as RadioButton;
                     if (rb.Checked)
                     {
-                        this.rboUserAdmin = rb.Text;
+                        this.UserType = rb.Text;
                     }
                 }
             }

@@ -64,10 +64,10 @@ namespace UserInfo
         private RadioButton Radio9;
         private System.ComponentModel.IContainer components = null;
 
-		public Sensor(int finger_Index)
+		public Sensor(int fingerIndex)
 		{
 			this.InitializeComponent();
-			Sensor.FingerNo = finger_Index;
+			Sensor.FingerNo = fingerIndex;
 			this.panelHeader.Visible = true;
 			this.panelbody.Visible = false;
 		}
@@ -229,9 +229,9 @@ namespace UserInfo
 			graphic.Dispose();
 			Bitmap bitmap = new Bitmap(this.picFinger1.Width, this.picFinger1.Height);
 			graphic = Graphics.FromImage(bitmap);
-			IntPtr num = graphic.GetHdc();
-			this.AxZKFPEngX1.PrintImageAt(num, 0, 0, bitmap.Width, bitmap.Height);
-			graphic.ReleaseHdc(num);
+			IntPtr hdc = graphic.GetHdc();
+			this.AxZKFPEngX1.PrintImageAt(hdc, 0, 0, bitmap.Width, bitmap.Height);
+			graphic.ReleaseHdc(hdc);
 			this.picFinger1.Refresh();
 			this.picFinger1.Image = bitmap;
 			switch (Sensor.FingerNo)
@@ -342,8 +342,8 @@ namespace UserInfo
 				else
 				{
                     // Open FingerVersionSelection Form :
-                    FingerVersion fingerVersion1 = new FingerVersion();
-					fingerVersion1.Show();
+                    FingerVersion fingerVersionForm = new FingerVersion();
+					fingerVersionForm.Show();
 					return;
 				}
 			}
@@ -489,7 +489,7 @@ namespace UserInfo
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Sensor));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Sensor));
 			this.picFinger1 = new PictureBox();
 			this.panelHeader = new Panel();
             this.btnDisconnect = new System.Windows.Forms.Button();
@@ -630,7 +630,7 @@ namespace UserInfo
 			this.AxZKFPEngX1.Enabled = true;
 			this.AxZKFPEngX1.Location = new System.Drawing.Point(12, 27);
 			this.AxZKFPEngX1.Name = "AxZKFPEngX1";
-			this.AxZKFPEngX1.OcxState = (System.Windows.Forms.AxHost.State)componentResourceManager.GetObject("AxZKFPEngX1.OcxState");
+			this.AxZKFPEngX1.OcxState = (System.Windows.Forms.AxHost.State)resources.GetObject("AxZKFPEngX1.OcxState");
 			this.AxZKFPEngX1.Size = new System.Drawing.Size(24, 24);
 			this.AxZKFPEngX1.TabIndex = 23;
 			this.AxZKFPEngX1.OnImageReceived += new AxZKFPEngXControl.IZKFPEngXEvents_OnImageReceivedEventHandler(this.AxZKFPEngX1_OnImageReceived);

@@ -699,7 +699,7 @@ namespace UserInfo
             {
                 bEnabled1 = false;
             }
-            int iFlag1 = Convert.ToInt32((ddlFlag.SelectedItem));
+            int iFlag1 = Convert.ToInt32(ddlFlag.SelectedItem);
             // The finger templates are read from static fields on Sensor, not from the picture
             // boxes. Whatever the Sensor dialogs last stored in these fields is what gets saved,
             // even if the picture box on this form shows something else.
@@ -1415,11 +1415,10 @@ namespace UserInfo
 
         private void txtUserId_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyValue 48 to 57 are the key codes for the top-row digit keys 0 to 9; the keypad
-            // digits, Backspace, Delete and the End, Home and arrow keys pass too. Any other key
-            // clears the entire id field, rather than just the last character, and shows a
-            // message.
-            if ((e.KeyValue < 48 || e.KeyValue > 57) && (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
+            // The top-row and keypad digits, Backspace, Delete and the End, Home and arrow keys
+            // pass. Any other key clears the entire id field, rather than just the last character,
+            // and shows a message.
+            if ((e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9) && (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
                 && e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete && (e.KeyCode < Keys.End || e.KeyCode > Keys.Down))
             {
                 MessageBox.Show("Please Enter Numbers Only", "Invalid Number");

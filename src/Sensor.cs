@@ -349,7 +349,7 @@ namespace UserInfo
 			}
 			else if (fingerVersion == 9 || fingerVersion == 10)
 			{
-				if (this.AxZKFPEngX1.InitEngine() != 0 || this.AxZKFPEngX1.SensorSN == null || !(this.AxZKFPEngX1.SensorSN != ""))
+				if (this.AxZKFPEngX1.InitEngine() != 0 || this.AxZKFPEngX1.SensorSN == null || this.AxZKFPEngX1.SensorSN == "")
 				{
 					this.statusBar2.Text = "Sensor DisConnected";
 					this.EDSensorIndex.Text = "";
